@@ -1,0 +1,5 @@
+namespace ASP {
+    
+    public class global_asax : System.Web.HttpApplication {
+    }
+}
