@@ -1,0 +1,1 @@
+CREATE TABLE Users (pId, Username, ApplicationName, Email, Comment, Password, PasswordQuestion, PasswordAnswer, IsApproved, LastActivityDate, LastLoginDate, LastPasswordChangedDate, CreationDate, IsLockedOut, LastLockedOutDate, FailedPasswordAttemptCount, FailedPasswordAttemptWindowStart, FailedPasswordAnswerAttemptCount, FailedPasswordAnswerAttemptWindowStart);

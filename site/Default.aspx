@@ -1,0 +1,2 @@
+<%@ Page Language="C#" %>
+<p>Signed in as <asp:LoginName runat="server" /></p>
